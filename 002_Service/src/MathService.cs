@@ -1,0 +1,14 @@
+using System.ServiceModel;
+
+namespace Service
+{
+    [ServiceContract]
+    public class MathService
+    {
+        [OperationContract]
+        public int Add(int x, int y)
+        {
+            return x + y;
+        }
+    }
+}
