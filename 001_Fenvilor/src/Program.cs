@@ -7,7 +7,7 @@ namespace Fenvilor
     {
         public static void Main(string[] args)
         {
-            using (ServiceHost serviceHost = new ServiceHost(typeof(TradingSystem)))
+            using (ServiceHost serviceHost = new ServiceHost(typeof(TradeRecorder)))
             {
                 serviceHost.Open();
                 Console.WriteLine("The trading service is available.");
