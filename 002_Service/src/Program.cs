@@ -1,9 +1,12 @@
 /*
- * Hosts the greeting service over HTTP on the local machine, announces it is running, and closes
- * the host after the operator presses Enter.
+ * Hosts the greeting and math services over HTTP on the local machine, validates math requests
+ * against Add.xsd, announces they are running, and closes the hosts after the operator presses Enter.
  */
 using System;
+using System.IO;
 using System.ServiceModel;
+using System.Xml.Schema;
+using Extensions;
 
 namespace Service
 {
@@ -15,15 +18,24 @@ namespace Service
             Type contractType = typeof(HelloWorldService);
             ServiceHost svcHost = new ServiceHost(contractType, baseAddress);
 
+            Uri mathBaseAddress = new Uri("http://localhost:8085/Math");
+            ServiceHost host = new ServiceHost(typeof(MathService), mathBaseAddress);
+            XmlSchemaSet schemas = new XmlSchemaSet();
+            schemas.Add(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Add.xsd"));
+            host.AddServiceEndpoint(typeof(MathService), new BasicHttpBinding(), "").Behaviors.Add(new XsdValidationBehavior(schemas));
+
             svcHost.Open();
+            host.Open();
 
             Console.WriteLine("Hello World Service is up.");
+            System.Console.WriteLine("Math Service is up.");
             Console.WriteLine("Press ENTER to exit.");
 
-            // Blocks until Enter, so the open host keeps answering requests.
+            // Blocks until Enter, so the open hosts keep answering requests.
             Console.ReadLine();
 
             svcHost.Close();
+            host.Close();
         }
     }
 }
