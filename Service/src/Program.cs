@@ -15,27 +15,26 @@ namespace Service
         private static void Main(string[] args)
         {
             Uri baseAddress = new Uri("http://localhost:8085/HelloWorld");
-            Type contractType = typeof(HelloWorldService);
-            ServiceHost svcHost = new ServiceHost(contractType, baseAddress);
+            ServiceHost helloWorldHost = new ServiceHost(typeof(HelloWorldService), baseAddress);
 
             Uri mathBaseAddress = new Uri("http://localhost:8085/Math");
-            ServiceHost host = new ServiceHost(typeof(MathService), mathBaseAddress);
+            ServiceHost mathHost = new ServiceHost(typeof(MathService), mathBaseAddress);
             XmlSchemaSet schemas = new XmlSchemaSet();
             schemas.Add(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Add.xsd"));
-            host.AddServiceEndpoint(typeof(MathService), new BasicHttpBinding(), "").Behaviors.Add(new XsdValidationBehavior(schemas));
+            mathHost.AddServiceEndpoint(typeof(MathService), new BasicHttpBinding(), "").Behaviors.Add(new XsdValidationBehavior(schemas));
 
-            svcHost.Open();
-            host.Open();
+            helloWorldHost.Open();
+            mathHost.Open();
 
             Console.WriteLine("Hello World Service is up.");
-            System.Console.WriteLine("Math Service is up.");
+            Console.WriteLine("Math Service is up.");
             Console.WriteLine("Press ENTER to exit.");
 
             // Blocks until Enter, so the open hosts keep answering requests.
             Console.ReadLine();
 
-            svcHost.Close();
-            host.Close();
+            helloWorldHost.Close();
+            mathHost.Close();
         }
     }
 }
